@@ -10,6 +10,54 @@ namespace DigiOut
     /// </summary>
     public unsafe partial class DOutConfigRow: UserControl
     {
+        private int mBits;
+        private bool mOnToolbar;
+
+        /// <summary>
+        /// The row's place in the list sets Tag and Top, so rows stack with no gaps. A row with an
+        /// empty name is the add row: it shows the Add image and hides its other controls.
+        /// </summary>
+        public DOutConfigRow(ConfigurationCallback* host, int index, int width, string configName, int bits, bool onToolbar)
+        {
+            int success = 0;
+
+            this.mHost = host;
+            this.mBits = bits;
+            this.mOnToolbar = onToolbar;
+
+            try
+            {
+                this.InitializeComponent();
+                this.mConfigName.MaxLength = kCfgNameMaxSize;
+                this.mConfigName.Text = configName;
+                this.Tag = index;
+                this.Top = this.Height * index;
+                this.Width = width;
+                this.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+
+                foreach (Control control in this.Controls)
+                {
+                    //only the bit buttons have a Tag: their bit number
+                    if (control.Tag != null)
+                        ShowBit((Button)control);
+                }
+
+                if (configName.Length == 0)
+                {
+                    this.mAddRemove.ImageIndex = 1;//ADD
+                    ShowControls(false);
+                }
+
+                success = 1;
+            }
+            finally
+            {
+                if (success == 0)
+                    base.Dispose(true);
+            }
+
+        }//End DOutConfigRow(ConfigurationCallback*,int,int,string,int,bool)
+
         /// <summary>
         /// For the caller to show/hide all the controls in this row
         /// </summary>
@@ -51,6 +99,30 @@ namespace DigiOut
             return configName;
         }
 
+
+        ///<summary>
+        /// For the caller to get the output bits
+        /// </summary>
+        public int Bits()
+        {
+            return this.mBits;
+        }
+
+        ///<summary>
+        /// For the caller to get the on-toolbar flag that the row was made with
+        /// </summary>
+        public bool OnToolbar()
+        {
+            return this.mOnToolbar;
+        }
+
+        ///<summary>
+        /// For the caller to see if this is the trailing add row (its button shows the Add image)
+        /// </summary>
+        public bool IsAddRow()
+        {
+            return this.mAddRemove.ImageIndex == 1;
+        }
 
         ///<summary>
         /// For the caller to enable/disable the check after an Apply button click
@@ -141,7 +213,7 @@ namespace DigiOut
         }//End DisposeComponents()
 
 
-        private void ConfigNameEdited(object sender, System.EventArgs e)
+        internal void ConfigNameEdited(object sender, System.EventArgs e)
         {
             DOutConfigRow control;
             string configName;
@@ -216,6 +288,75 @@ namespace DigiOut
 
 
         }//End ConfigNameEdited(object,EventArgs)
+
+        /// <summary>
+        /// Shows a bit button's image from the row's bits: 2 (green) when its bit is on, 1 (grey)
+        /// when off.
+        /// </summary>
+        private void ShowBit(Button button)
+        {
+            int bit = Convert.ToInt32(button.Tag);
+
+            button.ImageIndex = ((this.mBits >> bit) & 1) + 1;
+
+        }//End ShowBit(Button)
+
+        private void CycleBit(object sender, System.EventArgs e)
+        {
+            Button button = (Button)sender;
+
+            this.mBits ^= 1 << Convert.ToInt32(button.Tag);
+            ShowBit(button);
+
+            //the bits no longer match what was applied
+            ShowCheck(false);
+
+        }//End CycleBit(object,EventArgs)
+
+        private void ApplyConfig(object sender, System.EventArgs e)
+        {
+            DOutSetupForm form = (DOutSetupForm)(this.Parent.Parent);
+
+            mHost->SetOutputs(this.mBits);
+            form.RefreshOutputState();
+
+        }//End ApplyConfig(object,EventArgs)
+
+        /// <summary>
+        /// Add turns the add row into an ordinary row and appends a new add row; Remove takes this
+        /// row out and moves the rows under it up. Either way the titles are checked again.
+        /// </summary>
+        private void AddRemove(object sender, System.EventArgs e)
+        {
+            DOutSetupForm form = (DOutSetupForm)(this.Parent.Parent);
+            Panel panel = (Panel)(this.Parent);
+            int index = (int)this.Tag;
+
+            if (IsAddRow() == true)
+            {
+                this.mAddRemove.ImageIndex = 0;//REMOVE
+                ShowControls(true);
+                form.AddRow(panel.Controls.Count, "", 0, false);
+                SetNameFocus();
+            }
+            else
+            {
+                panel.Controls.Remove(this);
+                this.Dispose();
+
+                foreach (Control control in panel.Controls)
+                {
+                    if ((int)control.Tag > index)
+                    {
+                        control.Tag = (int)control.Tag - 1;
+                        control.Top -= control.Height;
+                    }
+                }
+            }
+
+            form.CheckNameConflicts();
+
+        }//End AddRemove(object,EventArgs)
 
         private void OnLoad(object sender, System.EventArgs e)
         {

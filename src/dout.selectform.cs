@@ -126,6 +126,65 @@ namespace DigiOut
             this.Close();
         }
 
+        /// <summary>
+        /// With rebuild, makes one row per saved configuration, row i for configuration i; either
+        /// way each row shows its check when its configuration's bits equal the outputs now set.
+        /// </summary>
+        public unsafe void RefreshOutputState([MarshalAs(UnmanagedType.U1)] bool rebuild)
+        {
+            int i, count, outputs;
+            DOutSelectRow row = null;
+
+            if (rebuild)
+            {
+                while (this.mConfigList.Controls.Count > 0)
+                    this.mConfigList.Controls[0].Dispose();
+
+                count = mHost->ConfigCount();
+                for (i = 0; i < count; i++)
+                {
+                    row = new DOutSelectRow(i, this.mConfigList.ClientSize.Width, mHost, mHost->ConfigName(i));
+                    this.mConfigList.Controls.Add(row);
+                }
+            }
+
+            outputs = mHost->GetOutputs();
+            foreach (Control ctrl in this.mConfigList.Controls)
+            {
+                row = (DOutSelectRow)ctrl;
+                row.ShowCheck(mHost->ConfigBits((int)row.Tag) == outputs);
+            }
+        }
+
+        /// <summary>
+        /// Answers the host's context message with the context it gave.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == this.mGetContextMsg)
+            {
+                m.Result = new IntPtr(this.mContext);
+                return;
+            }
+
+            base.WndProc(ref m);
+        }
+
+        private unsafe void OnMoved(object sender, EventArgs e)
+        {
+            mHost->SelectBoundsChanged(this.mContext, this.Left, this.Top, this.Width, this.Height);
+        }
+
+        private void OnSized(object sender, EventArgs e)
+        {
+            OnMoved(sender, e);
+        }
+
+        private unsafe void OnFormClosed(object sender, FormClosedEventArgs e)
+        {
+            mHost->SelectClosed(this.mContext);
+        }
+
 
         /// <summary>
         /// Component cleanup runs first; base disposal runs in finally so it happens even if

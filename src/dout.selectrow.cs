@@ -60,6 +60,17 @@ namespace DigiOut
             this.mState.ImageIndex = image;
         }
 
+        /// <summary>
+        /// Drives the outputs to this row's configuration; the window's checks follow at once.
+        /// </summary>
+        private unsafe void ApplyConfiguration(object sender, EventArgs e)
+        {
+            DOutSelectForm form = (DOutSelectForm)this.FindForm();
+
+            mHost->SetOutputs(mHost->ConfigBits((int)this.Tag));
+            form.RefreshOutputState(false);
+        }
+
         public void SetName(string configName)
         {
             this.mConfiguration.Text = configName;

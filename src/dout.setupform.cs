@@ -78,8 +78,44 @@ namespace DigiOut
             }
         }
 
+        /// <summary>
+        /// Flags every empty and every duplicate title. It runs the check that editing a title
+        /// runs, from the last row: that is the add row, whose check never shows.
+        /// </summary>
         public void CheckNameConflicts()
         {
+            DOutConfigRow row = null;
+
+            if (this.mCfgList.Controls.Count == 0)
+                return;
+
+            row = (DOutConfigRow)this.mCfgList.Controls[this.mCfgList.Controls.Count - 1];
+            row.ConfigNameEdited(row, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Shows the outputs now set: heading label N+1 shows image N when bit N is off and 8+N
+        /// when it is on, and each row but the add row shows its check when its bits match.
+        /// </summary>
+        public unsafe void RefreshOutputState()
+        {
+            int i, outputs;
+            Label label = null;
+            DOutConfigRow row = null;
+
+            outputs = mHost->GetOutputs();
+
+            for (i = 0; i < 8; i++)
+            {
+                label = (Label)this.mHeadingCtrls.Controls[i];
+                label.ImageIndex = ((outputs >> i) & 1) == 0 ? i : 8 + i;
+            }
+
+            foreach (Control ctrl in this.mCfgList.Controls)
+            {
+                row = (DOutConfigRow)ctrl;
+                row.ShowCheck(row.IsAddRow() == false && row.Bits() == outputs);
+            }
         }
 
         /// <summary>
@@ -436,7 +472,7 @@ namespace DigiOut
         /// reporting an error shows its message and keeps the dialog open, and later rows are not
         /// checked.
         /// </summary>
-        private void OnClosing(object sender, FormClosingEventArgs e)
+        private unsafe void OnClosing(object sender, FormClosingEventArgs e)
         {
             DOutConfigRow row = null;
             DOutCfgError errForm = null;
@@ -459,6 +495,23 @@ namespace DigiOut
                     break;
                 }
             }
+
+            if (e.Cancel == true)
+                return;
+
+            // Hand the list back to the host; the add row is not a configuration.
+            mHost->ClearConfigs();
+            foreach (Control ctrl in this.mCfgList.Controls)
+            {
+                row = (DOutConfigRow)ctrl;
+                if (row.IsAddRow() == false)
+                    mHost->AddConfig(row.ConfigName(), row.Bits(), row.OnToolbar());
+            }
+        }
+
+        private unsafe void ShowHelp(object sender, EventArgs e)
+        {
+            mHost->ShowHelp();
         }
 
         /// <summary>
@@ -492,6 +545,17 @@ namespace DigiOut
             RefreshOutputState();
         }
 
+        /// 
+        /// Clean up any resources being used.
+        /// 
+        private void DisposeStuff()
+        {
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+
         /// <summary>
         /// Releases the form's own resources before the base form, even if that release throws.
         /// </summary>
@@ -511,6 +575,20 @@ namespace DigiOut
             else
                 base.Dispose(false);
         }
+    }
+
+    /// <summary>
+    /// The header bar that SetupControls puts in place of mHeaderPH; it holds the heading panel.
+    /// </summary>
+    public class ConfigListHeader : Panel
+    {
+    }
+
+    /// <summary>
+    /// The list that SetupControls puts in place of mListPH; it holds only DOutConfigRow rows.
+    /// </summary>
+    public class ConfigListPanel : Panel
+    {
     }
 
 }
