@@ -69,6 +69,8 @@ namespace DigiOut
             row = new DOutConfigRow(mHost, index, mCfgList.Width, configName, bits, onToolbar);
 
             mCfgList.Controls.Add(row);
+            // Top counts from the scrolled list's visible origin, so a scrolled list moves the row by its offset.
+            row.Top += mCfgList.AutoScrollPosition.Y;
 
             // A new row with an empty name does not take focus; only rows that arrive with a name
             // put the caret in their name box.

@@ -88,20 +88,21 @@ namespace DigiOut.Tests
         }
 
         [Fact]
-        public void AddMakesTheAddRowARowAndAppendsAnAddRowUnderIt()
+        public void AddMakesTheAddRowARowAndAppendsAnAddRowUnderItEvenInAScrolledList()
         {
-            Open(new Configuration("Pump", 5, true)).Show();
+            Open(Enumerable.Range(0, 12).Select(i => new Configuration("Pump " + i, i, true)).ToArray()).Show();
+            ((ScrollableControl)Rows()[0].Parent).AutoScrollPosition = new System.Drawing.Point(0, 1000);
 
-            Click(Rows()[1], "mAddRemove");
+            Click(Rows()[12], "mAddRemove");
             DOutConfigRow[] rows = Rows();
 
-            Assert.Equal(3, rows.Length);
-            Assert.Equal(0, Part<Button>(rows[1], "mAddRemove").ImageIndex);
-            Assert.True(Part<TextBox>(rows[1], "mConfigName").Visible);
-            Assert.Equal("Type a configuration title", rows[1].GetError());
-            Assert.Equal(1, Part<Button>(rows[2], "mAddRemove").ImageIndex);
-            Assert.Equal(2, rows[2].Tag);
-            Assert.Equal(2 * rows[2].Height, rows[2].Top);
+            Assert.Equal(14, rows.Length);
+            Assert.Equal(0, Part<Button>(rows[12], "mAddRemove").ImageIndex);
+            Assert.True(Part<TextBox>(rows[12], "mConfigName").Visible);
+            Assert.Equal("Type a configuration title", rows[12].GetError());
+            Assert.Equal(1, Part<Button>(rows[13], "mAddRemove").ImageIndex);
+            Assert.Equal(13, rows[13].Tag);
+            Assert.Equal(rows[12].Bottom, rows[13].Top);
         }
 
         [Fact]
