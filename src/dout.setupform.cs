@@ -540,6 +540,8 @@ namespace DigiOut
             g = this.CreateGraphics();
 
             g.DrawRectangle(p, rect);
+            g.Dispose();
+            p.Dispose();
         }
 
         private void FormLoad(object sender, EventArgs e)
