@@ -71,14 +71,11 @@ namespace DigiOut
         /// 
         /// Clean up any resources being used.
         /// 
-        private void DisposeStuff()
+        private void DisposeComponents()
         {
             if (components != null)
             {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
+                components.Dispose();
             }
         }
 
@@ -196,7 +193,7 @@ namespace DigiOut
             {
                 try
                 {
-                    DisposeStuff();
+                    DisposeComponents();
                 }
                 finally
                 {

@@ -79,14 +79,11 @@ namespace DigiOut
         /// 
         /// Clean up any resources being used.
         /// 
-        private void DisposeStuff()
+        private void DisposeComponents()
         {
             if (components != null)
             {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
+                components.Dispose();
             }
         }
 
@@ -170,7 +167,7 @@ namespace DigiOut
             {
                 try
                 {
-                    DisposeStuff();
+                    DisposeComponents();
                 }
                 finally
                 {

@@ -552,7 +552,7 @@ namespace DigiOut
         /// 
         /// Clean up any resources being used.
         /// 
-        private void DisposeStuff()
+        private void DisposeComponents()
         {
             if (components != null)
             {
@@ -569,7 +569,7 @@ namespace DigiOut
             {
                 try
                 {
-                    DisposeStuff();
+                    DisposeComponents();
                 }
                 finally
                 {
