@@ -92,11 +92,7 @@ namespace DigiOut
         /// </summary>
         public string ConfigName()
         {
-            string configName;
-
-            configName = this.mConfigName.Text;
-
-            return configName;
+            return this.mConfigName.Text;
         }
 
 
@@ -191,14 +187,11 @@ namespace DigiOut
         /// </summary>
         public string GetError()
         {
-            string message;
             DOutSetupForm form = null;
 
             form = (DOutSetupForm)(this.Parent.Parent);
 
-            message = form.mErrorProvider.GetError(this.mConfigName);
-
-            return message;
+            return form.mErrorProvider.GetError(this.mConfigName);
 
 
         }//End GetError()
@@ -222,13 +215,6 @@ namespace DigiOut
             System.Collections.IEnumerator enumerator;
             Control conflict;
             Panel panel = null;
-
-            enumerator = null;
-            names = null;
-            setupForm = null;
-            control = null;
-            configName = null;
-            conflict = null;
 
             // TextChanged can fire while the row has no parent, and the casts below need Parent
             // and Parent.Parent, so the check returns early.

@@ -46,9 +46,7 @@ namespace DigiOut
 
                 // Windows reports major version 6 for Vista, so 6 and above take the larger
                 // minimum size.
-                Int32 os_version = Convert.ToInt32(os.Version.Major);
-
-                if (os_version >= 6)  // Vista
+                if (os.Version.Major >= 6)  // Vista
                 {                                                                                 
                     this.MinimumSize = kVistaMinSize;
                     success = 1;

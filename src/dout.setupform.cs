@@ -126,10 +126,9 @@ namespace DigiOut
         /// </summary>
         protected void DoFixHeaderSize()
         {
-            int rowWidth, headerWidth, panelWidth;
+            int rowWidth, headerWidth;
 
 
-            panelWidth = mHeadingCtrls.ClientSize.Width;
             rowWidth = mCfgList.ClientSize.Width;
             headerWidth = mHeaderBar.ClientSize.Width;
 
@@ -212,14 +211,11 @@ namespace DigiOut
             if (Application.RenderWithVisualStyles )
             {   // Get the color for the panel border used by Windows
                 renderer = new VisualStyleRenderer(VisualStyleElement.TextBox.TextEdit.Normal);
-
-                    Color color = renderer.GetColor(ColorProperty.BorderColor);
-                    mPanelBorderCol = color;   
+                mPanelBorderCol = renderer.GetColor(ColorProperty.BorderColor);
             }
             else
-            {   // use a similar color when not using XP visual style                
-                Color color = Color.FromKnownColor(KnownColor.Gray);
-                mPanelBorderCol = color;                
+            {   // use a similar color when not using XP visual style
+                mPanelBorderCol = Color.FromKnownColor(KnownColor.Gray);
             }
         }
 
